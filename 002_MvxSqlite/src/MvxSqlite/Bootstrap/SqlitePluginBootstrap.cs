@@ -1,4 +1,4 @@
-using Cirrious.MvvmCross.Community.Plugins.Sqlite;
+using MvvmCross.Plugins.Sqlite;
 
 namespace MvxSqlite.Bootstrap
 {
@@ -6,7 +6,7 @@ namespace MvxSqlite.Bootstrap
 	/// Registers the community Sqlite plugin's loader so MvvmCross loads it at app startup.
 	/// </summary>
 	public class SqlitePluginBootstrap
-		: Cirrious.CrossCore.Plugins.MvxPluginBootstrapAction<PluginLoader>
+		: MvvmCross.Platform.Plugins.MvxPluginBootstrapAction<PluginLoader>
 	{
 	}
 }

@@ -1,6 +1,6 @@
 namespace MvxSqlite.Helpers
 {
-	using Cirrious.CrossCore;
+	using MvvmCross.Platform;
 	using MvvmCross.Core.ViewModels;
 	using System.ComponentModel;
     using MvxSqlite.Models;

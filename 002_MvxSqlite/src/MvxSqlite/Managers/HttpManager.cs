@@ -1,9 +1,7 @@
 #region Using Directives
 
-using MusicPlayer.Core.Services;
 using MusicPlayer.Data;
 using MusicPlayer.Helpers;
-using MusicPlayer.Core;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -281,7 +279,7 @@ namespace MvxSqlite.Managers
 
         public static async Task<InvitationResponse> AddPermissions(string itemId, string itemName, string email, bool sendEmail)
         {
-            var builder = new UriBuilder(OnedriveApiServiceUri);
+            var builder = new UriBuilder(SettingsService.GetValue("apiserviceuri") ?? OnedriveApiServiceUri);
             var accessToken = SettingsService.GetValue("accesstoken");
             string[] idParts = itemId.Split('.');
             // Only the part after the last dot is used, so a composed id like "folder.abc.123"
@@ -406,7 +404,7 @@ namespace MvxSqlite.Managers
             var accessToken = SettingsService.GetValue("accesstoken");
 
             // Unlike the other builders, this does not URL-encode the token.
-            var request = (HttpWebRequest)WebRequest.Create(LiveApiServiceUri + "me/?access_token=" + accessToken);
+            var request = (HttpWebRequest)WebRequest.Create((SettingsService.GetValue("liveapiserviceuri") ?? LiveApiServiceUri) + "me/?access_token=" + accessToken);
 
             using (var response = await request.GetResponseAsync())
             {

@@ -1,7 +1,7 @@
 using System.Linq;
 using MvxSqlite.Models;
 using MvxSqlite.ViewModels;
-using Cirrious.MvvmCross.Community.Plugins.Sqlite;
+using MvvmCross.Plugins.Sqlite;
 using SQLite;
 
 namespace MvxSqlite.Services

@@ -1458,7 +1458,7 @@ namespace MvxSqlite.ViewModels
                 // Each checked recipient is removed one at a time, with one message per result.
                 foreach (PermissionData item in Recipients.Where(r => r.IsChecked))
                 {
-                    bool result = await MvxSqlite.Managers.HttpManager.DeletePermission(item.Id, item.SharedItemId);
+                    bool result = await MvxSqlite.Managers.HttpManager.DeletePermissions(item.Id, item.SharedItemId);
 
                     if (result)
                     {
@@ -1945,6 +1945,16 @@ namespace MvxSqlite.ViewModels
         }
 
         /// <summary>
+        /// The track whose file name equals the last segment of a playlist entry's path: "..\\Music\\A\\01 Song.mp3"
+        /// finds "01 Song.mp3".
+        /// </summary>
+        Audio findAudio(string path)
+        {
+            string name = path.Split('/', '\\').Last();
+            return _dataService.Audios().Where(a => a.Name == name).FirstOrDefault();
+        }
+
+        /// <summary>
         /// Reconciles the local Share table with the items currently shared with the user. Every
         /// share in the response is stamped with a fresh Guid in Checked. Any stored share left
         /// with another stamp afterwards is no longer in the response, and it is deleted together
@@ -2147,7 +2157,7 @@ namespace MvxSqlite.ViewModels
         {
             using (IDataService dataService = _dataService)
             {
-                string userInfoId = SettingsService.GetValue("userInfo_id");
+                string userInfoId = SettingsService.GetValue("userInfo_Id");
                 try
                 {
                     if (dataService.Artists().Where(u => u.Name == null || u.Name == "").Count() > 0)

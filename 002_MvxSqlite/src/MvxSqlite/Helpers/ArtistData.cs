@@ -1,0 +1,9 @@
+using MvxSqlite.Models;
+
+namespace MvxSqlite.Helpers
+{
+    public class ArtistData : Artist
+    {
+        public int Count { get; set; }
+    }
+}
