@@ -1975,12 +1975,11 @@ namespace MvxSqlite.ViewModels
                         foreach (FileInfoOD share in response.Value)
                         {
                             // A share seen for the first time is inserted with empty eTag, cTag
-                            // and DeltaToken. Because its stored tags stay empty, the loop below
-                            // finds them different from the response and syncs it a second time.
+                            // and DeltaToken. Because its stored tags are empty, the loop below
+                            // finds them different from the response and syncs it.
                             if (dataService.Shares().Where(sh => sh.Id == share.Id).Count() == 0)
                             {
                                 Share dbShare = new Share { Id = share.Id, eTag = "", cTag = "", Checked = check, DeltaToken = "" };
-                                SyncFilesSharedWithMe(share.RemoteItem.Id, share.cTag, dbShare.eTag, dbShare, false);
                                 dataService.InsertShare(dbShare);
                             }
                         }
@@ -2076,8 +2075,8 @@ namespace MvxSqlite.ViewModels
 
         /// <summary>
         /// Pulls the changes of one shared folder, starting from the DeltaToken stored on its
-        /// share. A WebException is handed to DataManager.RemoveShare together with the remote item
-        /// id.
+        /// share. A WebException is handed to DataManager.RemoveShare together with the folder id
+        /// that the remote item's tracks and albums carry as ParId.
         /// </summary>
         async void SyncFilesSharedWithMe(string RemoteItemId, string cTag, string eTag, Share share, bool syncoff)
         {
@@ -2089,7 +2088,7 @@ namespace MvxSqlite.ViewModels
             }
             catch (WebException ex)
             {
-                DataManager.RemoveShare(ex, RemoteItemId);
+                DataManager.RemoveShare(ex, IdHelper.GetBigFolderId(RemoteItemId));
             }
             catch (Exception)
             {

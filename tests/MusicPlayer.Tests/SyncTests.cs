@@ -1,0 +1,36 @@
+using System.IO;
+using System.Linq;
+using MvxSqlite.ViewModels;
+using Xunit;
+
+namespace MusicPlayer.Tests
+{
+    public class SyncTests
+    {
+        [Fact]
+        public void LoadSyncsMyMusicAndASecondSyncTakesDeletionsAndAdditions()
+        {
+            using (var drive = new DriveFixture())
+            {
+                var viewModel = drive.Launch(DriveFixture.Alice);
+                DriveFixture.Sync(viewModel);
+                var db = MainViewModel._dataService;
+
+                Assert.Equal(new[] { "First", "Second", "Third" }, db.Audios().ToList().Select(a => a.Title).OrderBy(t => t));
+                Assert.Equal(new[] { "Album One", "Album Two" }, db.Albums().ToList().Select(a => a.Name).OrderBy(n => n));
+                Assert.Equal(new[] { "Artist A", "Artist B" }, db.Artists().ToList().Select(a => a.Name).OrderBy(n => n));
+                Assert.Equal(2, db.AlbumArts().ToList().Count(a => a.ImageBytes != null));
+                Assert.Contains(db.SFolders().ToList(), f => f.Name == "Album One");
+                viewModel.Genres = null;
+                Assert.Equal(new[] { "Jazz", "Rock" }, viewModel.Genres.Select(g => g.Genre).OrderBy(g => g));
+
+                File.Delete(Path.Combine(drive.AliceMusic, "Album One", "02 Second.mp3"));
+                DriveFixture.Track(Path.Combine(drive.AliceMusic, "Album Two", "02 Fourth.mp3"), "Fourth", "Album Two", "Guest", "Artist B", "Jazz", 2, null);
+                DriveFixture.Sync(viewModel);
+
+                Assert.Equal(new[] { "First", "Fourth", "Third" }, db.Audios().ToList().Select(a => a.Title).OrderBy(t => t));
+                Assert.False(viewModel.ProgressbarVisibility);
+            }
+        }
+    }
+}
