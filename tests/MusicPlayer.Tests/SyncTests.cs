@@ -26,11 +26,23 @@ namespace MusicPlayer.Tests
 
                 File.Delete(Path.Combine(drive.AliceMusic, "Album One", "02 Second.mp3"));
                 DriveFixture.Track(Path.Combine(drive.AliceMusic, "Album Two", "02 Fourth.mp3"), "Fourth", "Album Two", "Guest", "Artist B", "Jazz", 2, null);
+                File.WriteAllText(Path.Combine(drive.AliceMusic, "Chill.wpl"), "<smil><head><title>Chill</title></head><body><seq><media src=\"Album Two\\02 Fourth.mp3\"/></seq></body></smil>");
                 DriveFixture.Sync(viewModel);
 
                 Assert.Equal(new[] { "First", "Fourth", "Third" }, db.Audios().ToList().Select(a => a.Title).OrderBy(t => t));
+                // The deleted track leaves its playlist, an unchanged playlist is not imported a second time and a
+                // changed one is replaced.
+                Assert.Equal(new[] { "Third" }, PlaylistTitles("Mix.m3u"));
+                Assert.Equal(new[] { "Fourth" }, PlaylistTitles("Chill.wpl"));
                 Assert.False(viewModel.ProgressbarVisibility);
             }
+        }
+
+        private static string[] PlaylistTitles(string name)
+        {
+            var db = MainViewModel._dataService;
+            int playlistId = db.PlayLists().ToList().Single(p => p.Name == name).Id;
+            return db.PlayListItems().ToList().Where(i => i.PlayListId == playlistId).Select(i => db.Audios().ToList().Single(a => a.Id == i.AudioId).Title).ToArray();
         }
     }
 }

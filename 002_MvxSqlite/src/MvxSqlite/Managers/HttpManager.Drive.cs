@@ -106,7 +106,7 @@ namespace MvxSqlite.Managers
 
         /// <summary>
         /// Keeps the playlist file's bytes in its PlayList row (named after the file, one row per file
-        /// id), where updatePlaylists reads them.
+        /// id), where updatePlaylists reads them; a file downloaded again replaces the row's items.
         /// </summary>
         private static void GetPlaylistFromResponse(WebResponse response, string localFileName)
         {
@@ -124,6 +124,7 @@ namespace MvxSqlite.Managers
                 }
                 else
                 {
+                    dataService.DeletePlayListItem(dataService.PlayListItems().Where(p => p.PlayListId == playList.Id));
                     playList.PlaylistBytes = bytes.ToArray();
                     dataService.UpdatePlayList(playList);
                 }

@@ -1892,6 +1892,9 @@ namespace MvxSqlite.ViewModels
                                 }
                             }
                         }
+                        // Imported: the file's bytes are dropped so the next sync does not add its
+                        // items again.
+                        i.PlaylistBytes = null;
                         _dataService.UpdatePlayList(i);
                     }
                 }
@@ -1938,6 +1941,7 @@ namespace MvxSqlite.ViewModels
                         catch
                         {
                         }
+                        i.PlaylistBytes = null;
                         _dataService.UpdatePlayList(i);
                     }
                 }
