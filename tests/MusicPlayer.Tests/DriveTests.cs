@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -180,6 +181,14 @@ namespace MusicPlayer.Tests
                 Assert.True(await HttpManager.RefreshToken());
                 Assert.Equal(DriveFixture.Alice, SettingsService.GetValue("accesstoken"));
             }
+        }
+
+        [Fact]
+        public void WithoutAnAddressSettingTheServiceAddressIsUsed()
+        {
+            TestApp.Launch(new Dictionary<string, string> { { "accesstoken", "a b" } });
+
+            Assert.Equal(HttpManager.OnedriveApiServiceUri + "drive/items/x?access_token=a+b", UriHelper.BuildApiUri("drive/items/x", MusicPlayerTypes.Type.None).AbsoluteUri);
         }
 
         private static string[] PlaylistTracks(MainViewModel viewModel, string name)

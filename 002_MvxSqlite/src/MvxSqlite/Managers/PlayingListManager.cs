@@ -191,7 +191,7 @@ namespace MvxSqlite.Managers
         // null and the lookup below throws.
         if (nextPlaylistItem == null)
           nextPlaylistItem = _dataService.PlayListItems()
-              .Where(a => a.PlayListId == int.Parse(SettingsService.GetValue(SettingsKey.PlaylistIsPlaying)))
+              .Where(a => a.PlayListId == playingPlaylist)
               .FirstOrDefault();
 
         return _dataService.Audios().Where(a => a.Id == nextPlaylistItem.AudioId)

@@ -2508,13 +2508,15 @@ namespace MvxSqlite.ViewModels
                 _dataService.ResetDatabase();
 
                 // After the reset each cached list is set to null, so its next read queries the
-                // empty database. Artists only raises its notification.
+                // empty database. Artists only raises its notification, and Playlists has no setter.
                 Artists = null;
                 Tracks = null;
                 Albums = null;
                 Genres = null;
                 FavoriteTracks = null;
                 Recipients = null;
+                PlaylistsField = null;
+                NotifyPropertyChanged("Playlists");
                 SelectedAudio = null;
             }
             catch (Exception ex)
