@@ -1949,7 +1949,7 @@ namespace MvxSqlite.ViewModels
         }
 
         /// <summary>
-        /// The track whose file name equals the last segment of a playlist entry's path: "..\\Music\\A\\01 Song.mp3"
+        /// The track whose file name equals the last segment of a playlist entry's path: "..\Music\A\01 Song.mp3"
         /// finds "01 Song.mp3".
         /// </summary>
         Audio findAudio(string path)
