@@ -99,9 +99,9 @@ namespace MvxSqlite.Managers
             return GetResponseAsync(UriHelper.BuildApiUri(musicalbums, MusicPlayerTypes.Type.None));
         }
 
-        private static async Task<WebResponse> GetPlaylistResponseAsync(string id, string localFileName)
+        private static Task<HttpWebResponse> GetPlaylistResponseAsync(string id, string localFileName)
         {
-            return await GetResponseAsync(ItemUri(id, "", MusicPlayerTypes.Type.PlaylistFile));
+            return GetResponseAsync(ItemUri(id, "", MusicPlayerTypes.Type.PlaylistFile));
         }
 
         /// <summary>
