@@ -45,6 +45,7 @@ namespace MusicPlayer.Tests
             vm.AddIntoNewPlayList();
             Assert.Equal(2, CoreData.Db.PlayLists().Count());
 
+            Assert.Equal(2, vm.Playlists.Count);
             vm.NewPlaylistName = "Tom's mix";
             vm.AddIntoNewPlayList();
 
@@ -52,6 +53,7 @@ namespace MusicPlayer.Tests
             var item = CoreData.Db.PlayListItems().Where(i => i.PlayListId == playlist.Id).First();
             Assert.Equal(CoreData.FileId(5), item.AudioId);
             Assert.Equal(new[] { "Added 1 track to new playlist" }, TestApp.Messages);
+            Assert.Equal(1, vm.Playlists.Single(p => p.Name == "Tom's mix").Count);
         }
 
         [Fact]

@@ -1217,6 +1217,8 @@ namespace MvxSqlite.ViewModels
             else
             {
                 AddItemIntoPlaylist(item, SelectedForPlaylist);
+                PlaylistsField = null;
+                NotifyPropertyChanged("Playlists");
                 EndDialog(this, null);
                 ShowMessage(this, "Added 1 track to playlist");
             }
@@ -1229,6 +1231,8 @@ namespace MvxSqlite.ViewModels
             if (NewPlaylistName != "")
             {
                 AddItemIntoNewPlaylist(NewPlaylistName, SelectedAudio);
+                PlaylistsField = null;
+                NotifyPropertyChanged("Playlists");
                 EndDialog(this, null);
                 ShowMessage(this, "Added 1 track to new playlist");
             }
@@ -1946,6 +1950,8 @@ namespace MvxSqlite.ViewModels
                     }
                 }
             }
+            PlaylistsField = null;
+            NotifyPropertyChanged("Playlists");
         }
 
         /// <summary>
