@@ -44,7 +44,7 @@ namespace M3UParser
                             {
                                 // Splitting at the first comma only, so a title such as "A, B"
                                 // stays whole.
-                                string[] infoSections = tagSections[1].Split(new[] { TAG_INFO_SEPARATOR }, 2);
+                                string[] infoSections = (tagSections.Length > 1 ? tagSections[1] : "").Split(new[] { TAG_INFO_SEPARATOR }, 2);
                                 if (infoSections.Length < 2)
                                 {
                                     throw new InvalidDataException("Invalid M3U info tag: " + lines[i]);
