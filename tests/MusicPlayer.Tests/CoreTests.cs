@@ -146,6 +146,23 @@ namespace MusicPlayer.Tests
         }
 
         [Fact]
+        public void DataServiceWritesRowsToTheirOwnTablesFindsThemByIdAndStaysOpen()
+        {
+            CoreData.LaunchWithLibrary();
+            var dataService = (DataService)CoreData.Db;
+
+            dataService.InsertSmartPlayListAudio(new SmartPlayListAudio { AudioId = CoreData.FileId(2) });
+            Assert.Equal(CoreData.FileId(2), dataService.SmartPlayListAudios().Single().AudioId);
+            Assert.Equal("Alpha", dataService.GetItem<Audio>(CoreData.Audio(2)).Single().Title);
+
+            var folder = new SFolder { Id = CoreData.FolderId(1), Name = "Album One" };
+            dataService.InsertSFolder(folder);
+            folder.Name = "Album 1";
+            dataService.UpdateSFolder(folder);
+            Assert.Equal("Album 1", dataService.SFolders().Single().Name);
+        }
+
+        [Fact]
         public void PositionIsSavedOnlyPastTheLastMarkPlus3000WithAKnownDuration()
         {
             var vm = CoreData.Launch();
@@ -185,6 +202,7 @@ namespace MusicPlayer.Tests
             file.Insert(new SmartPlayListAudio { AudioId = CoreData.FileId(1), SmartPlayListId = 1 });
             file.Insert(new Friend { Id = "f1", Name = "Bob" });
             file.Insert(new DBVersion { DatabaseVersion = "1" });
+            file.Insert(new Comment { Id = "c1", Message = "Nice" });
             var tables = file.QueryScalars<string>("select name from sqlite_master where type = 'table' and name not like 'sqlite%'");
             Assert.All(tables, t => Assert.True(file.ExecuteScalar<int>("select count(*) from " + t) > 0, t));
             Assert.NotEmpty(vm.Albums);

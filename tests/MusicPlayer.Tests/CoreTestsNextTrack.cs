@@ -64,6 +64,19 @@ namespace MusicPlayer.Tests
             Assert.Equal(CoreData.Ids(others), seen.OrderBy(id => id));
         }
 
+        [Theory]
+        [InlineData(Page.Albums, 5)]
+        [InlineData(Page.Genres, 3)]
+        public async Task NextTrackShuffledOnAPageWithOnlyThatTrackPlaysItAgain(Page page, int current)
+        {
+            CoreData.LaunchWithLibrary();
+            Play(page, true);
+
+            var next = await PlayingListManager.GetNextTrack(CoreData.Audio(current));
+
+            Assert.Equal(CoreData.FileId(current), next.Id);
+        }
+
         [Fact]
         public async Task GetTrackRestoresTheCurrentTrackWithItsCover()
         {

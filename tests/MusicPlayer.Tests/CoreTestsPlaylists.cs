@@ -6,18 +6,21 @@ namespace MusicPlayer.Tests
     public class CoreTestsPlaylists
     {
         [Fact]
-        public void AddIntoPlayListAddsTheSelectedAudioToAnExistingPlaylist()
+        public void AddIntoPlayListAddsThePlayingTrackFromThePlayerAndTheFavouriteFromItsMenu()
         {
             var vm = CoreData.LaunchWithLibrary();
             vm.SelectedAudio = CoreData.Audio(5);
             vm.SelectedForPlaylist = CoreData.Audio(2);
+            vm.MediaPlayerVisible();
             var chill = vm.PlaylistsWithNew.First(p => p.Name == "Chill");
 
             vm.AddIntoPlayListCommand.Execute(chill);
+            vm.MediaPlayerCollapsed();
+            vm.ShowFavoriteTrackOptionsCommand.Execute(CoreData.Audio(3));
+            vm.AddIntoPlayListCommand.Execute(chill);
 
-            var audio = CoreData.FileId(5);
-            Assert.Equal(new[] { chill.Id }, CoreData.Db.PlayListItems().Where(i => i.AudioId == audio).ToList().Select(i => i.PlayListId));
-            Assert.Equal(new[] { "Added 1 track to playlist" }, TestApp.Messages);
+            Assert.Equal(CoreData.Ids(4, 2, 5, 3), CoreData.Db.PlayListItems().Where(i => i.PlayListId == chill.Id).ToList().Select(i => i.AudioId));
+            Assert.Equal(new[] { "Added 1 track to playlist", "Added 1 track to playlist" }, TestApp.Messages);
         }
 
         [Fact]

@@ -23,9 +23,12 @@ namespace MusicPlayer.Tests
         {
             using (var drive = new DriveFixture())
             {
+                // A playlist file that is not well-formed XML brings no tracks and stops nothing.
+                File.WriteAllText(Path.Combine(drive.AliceMusic, "Broken.wpl"), "<smil><head><title>Broken");
                 var viewModel = drive.Launch(DriveFixture.Alice);
                 DriveFixture.Sync(viewModel);
 
+                Assert.Empty(PlaylistTracks(viewModel, "Broken.wpl"));
                 Assert.Equal(new[] { "02 Second.mp3", "01 Third.mp3" }, PlaylistTracks(viewModel, "Mix.m3u"));
                 Assert.Equal(new[] { "01 Third.mp3", "01 First.mp3" }, PlaylistTracks(viewModel, "Chill.wpl"));
             }
@@ -130,10 +133,12 @@ namespace MusicPlayer.Tests
                 Assert.Equal(new[] { "Album One", "Album Two" }, bob.Albums.Select(a => a.Name).OrderBy(n => n));
                 Assert.All(bob.Albums, a => Assert.Equal("Shared by: alice", a.UserName));
 
-                // A track added to a shared folder changes its tags, so the next sync brings it.
+                // A track added to a shared folder changes its tags, so the next sync brings it, and a changed
+                // track is updated in place.
                 DriveFixture.Track(Path.Combine(drive.AliceMusic, "Album Two", "02 Fourth.mp3"), "Fourth", "Album Two", "Guest", "Artist B", "Jazz", 2, null);
+                DriveFixture.Track(Path.Combine(drive.AliceMusic, "Album Two", "01 Third.mp3"), "Third Live", "Album Two", "Guest", "Artist B", "Jazz", 1, null);
                 bob.GetSharedWithMe();
-                DriveFixture.WaitUntil(() => db.Audios().Count() == 4);
+                DriveFixture.WaitUntil(() => db.Audios().Count() == 4 && db.Audios().Where(a => a.Title == "Third Live").Count() == 1);
 
                 drive.Withdraw(DriveFixture.Alice, albumOne);
                 bob.GetSharedWithMe();

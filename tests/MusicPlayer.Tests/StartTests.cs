@@ -22,7 +22,7 @@ namespace MusicPlayer.Tests
             using (var db = new SQLiteConnection(Path.Combine(TestApp.Home, "data.dat")))
             {
                 var tables = db.QueryScalars<string>("select name from sqlite_master where type = 'table'");
-                foreach (var table in new[] { "Permission", "Audio", "Album", "AlbumArt", "Artist", "PlayList", "PlayListItem", "PlayingList", "SmartPlayList", "SmartPlayListAlbum", "SmartPlayListArtist", "SmartPlayListAudio", "Setting", "Friend", "Purchase", "Share", "PlayHistory", "DBVersion", "SFolder" })
+                foreach (var table in new[] { "Permission", "Audio", "Album", "AlbumArt", "Artist", "PlayList", "PlayListItem", "PlayingList", "SmartPlayList", "SmartPlayListAlbum", "SmartPlayListArtist", "SmartPlayListAudio", "Setting", "Friend", "Purchase", "Share", "PlayHistory", "DBVersion", "Comment", "SFolder" })
                 {
                     Assert.Contains(table, tables);
                 }

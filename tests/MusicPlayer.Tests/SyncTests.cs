@@ -38,6 +38,23 @@ namespace MusicPlayer.Tests
             }
         }
 
+        [Fact]
+        public void DeletingTheLastTrackOfAnArtistRefreshesTheLists()
+        {
+            using (var drive = new DriveFixture())
+            {
+                var viewModel = drive.Launch(DriveFixture.Alice);
+                DriveFixture.Sync(viewModel);
+                viewModel.Albums = null;
+                Assert.Equal(2, viewModel.Albums.Count);
+
+                File.Delete(Path.Combine(drive.AliceMusic, "Album Two", "01 Third.mp3"));
+                DriveFixture.Sync(viewModel);
+
+                Assert.Equal(new[] { "Album One" }, viewModel.Albums.Select(a => a.Name));
+            }
+        }
+
         private static string[] PlaylistTitles(string name)
         {
             var db = MainViewModel._dataService;

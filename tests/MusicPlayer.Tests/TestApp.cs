@@ -46,6 +46,7 @@ namespace MusicPlayer.Tests
             viewModel.DustpinVisible += (s, visible) => { };
             viewModel.EndDialog += (s, e) => { };
             viewModel.LoadNewPlaylistDialog += (s, e) => Messages.Add("new playlist dialog");
+            viewModel.StartFavoriteTrackOptionsMenu += (s, audio) => { };
             Messages.Clear();
             Titles.Clear();
             Played.Clear();

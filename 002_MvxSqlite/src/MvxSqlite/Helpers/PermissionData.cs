@@ -46,6 +46,7 @@ namespace MvxSqlite.Helpers
 				if (value != this.CountField) {
 					this.CountField = value;
 					this.NotifyPropertyChanged ("Count");
+					this.NotifyPropertyChanged ("CountText");
 				}
 			}
 		}

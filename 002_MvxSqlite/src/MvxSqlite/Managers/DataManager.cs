@@ -300,12 +300,12 @@ namespace MvxSqlite.Managers
                         per.DisplayName = permission.GrantedTo.User.DisplayName;
                         per.ThumbnailUrl = permission.GrantedTo.User.Thumbnails != null && permission.GrantedTo.User.Thumbnails.Large != null ?
                                             permission.GrantedTo.User.Thumbnails.Large.Url : null;
-                        // Each of these assignments overwrites the previous one, so the Small
-                        // thumbnail decides the final value before the fallback check.
+                        // A Medium and then a Small thumbnail replace the one before, so the smallest
+                        // one there is decides the value before the fallback check.
                         per.ThumbnailUrl = permission.GrantedTo.User.Thumbnails != null && permission.GrantedTo.User.Thumbnails.Medium != null ?
-                                            permission.GrantedTo.User.Thumbnails.Medium.Url : null;
+                                            permission.GrantedTo.User.Thumbnails.Medium.Url : per.ThumbnailUrl;
                         per.ThumbnailUrl = permission.GrantedTo.User.Thumbnails != null && permission.GrantedTo.User.Thumbnails.Small != null ?
-                                            permission.GrantedTo.User.Thumbnails.Small.Url : null;
+                                            permission.GrantedTo.User.Thumbnails.Small.Url : per.ThumbnailUrl;
                         if (per.ThumbnailUrl == null)
                         {
                             per.ThumbnailUrl = "https://p.pfx.ms/ic/bluemanmxxl.png";

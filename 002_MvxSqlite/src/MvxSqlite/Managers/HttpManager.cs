@@ -119,8 +119,13 @@ namespace MvxSqlite.Managers
             using (BinaryReader binaryReader = new BinaryReader(response.GetResponseStream()))
             {
                 // The byte count comes from the Content-Length header, so the read stops at that
-                // length; a response with no length header reports -1, which int.Parse accepts and
-                // ReadBytes rejects.
+                // length; a response with no length header reports -1 and is read to its end.
+                if (response.ContentLength < 0)
+                {
+                    var memoryStream = new MemoryStream();
+                    binaryReader.BaseStream.CopyTo(memoryStream);
+                    return memoryStream.ToArray();
+                }
                 return binaryReader.ReadBytes(int.Parse(response.ContentLength.ToString()));
             }
 
@@ -315,7 +320,7 @@ namespace MvxSqlite.Managers
             byte[] requestBody = Encoding.UTF8.GetBytes(requestString);
 
             HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(builder.Uri);
-            request.Accept = "Accept";
+            request.Accept = "application/json";
             // Turns off read buffering for the response stream.
             request.AllowReadStreamBuffering = false;
             request.ContentType = "application/json";
@@ -355,15 +360,15 @@ namespace MvxSqlite.Managers
 
                 foreach (PermissionItem pi in response1.value)
                 {
-                    // Missing values become empty strings, but GrantedTo, User and Invitation must
-                    // all be present, or this throws.
+                    // Missing values, a sharing link's missing GrantedTo and Invitation included,
+                    // become empty strings.
                     list.Add(new PermissionData()
                     {
                         Id = pi.Id == null ? "" : pi.Id,
                         ShareId = pi.ShareId == null ? "" : pi.ShareId,
-                        DisplayName = pi.GrantedTo.User.DisplayName == null ? "" : pi.GrantedTo.User.DisplayName,
-                        IdentityId = pi.GrantedTo.User.Id == null ? "" : pi.GrantedTo.User.Id,
-                        Email = pi.Invitation.Email == null ? "" : pi.Invitation.Email,
+                        DisplayName = pi.GrantedTo?.User?.DisplayName == null ? "" : pi.GrantedTo.User.DisplayName,
+                        IdentityId = pi.GrantedTo?.User?.Id == null ? "" : pi.GrantedTo.User.Id,
+                        Email = pi.Invitation?.Email == null ? "" : pi.Invitation.Email,
                         IsChecked = false
                     });
                     DataManager.AddPermission(pi, itemId);

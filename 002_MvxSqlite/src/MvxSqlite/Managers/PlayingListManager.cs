@@ -95,9 +95,11 @@ namespace MvxSqlite.Managers
         if (SettingsService.GetValue(SettingsKey.Shuffle) == BoolValue.True)
         {
           // Quotes are doubled by SqlEscape because the ids are concatenated into the SQL text.
-          // Excluding the current id means a one-track album gives null, and GetNextTrack then
-          // fails on nextSong.ParId.
+          // Excluding the current id means a one-track album gives null; the current track then
+          // plays again.
           var item = _dataService.GetList<Audio>(@"select * from Audio where Audio.AlbumId = '" + SqlEscape(currentAudio.AlbumId) + "' and Audio.Id != '" + SqlEscape(currentAudio.Id) + "' order by random() limit 1").FirstOrDefault();
+          if (item == null)
+            item = _dataService.Audios().Where(a => a.Id == currentAudio.Id).FirstOrDefault();
           return item;
         }
         else
@@ -130,6 +132,8 @@ namespace MvxSqlite.Managers
         if (SettingsService.GetValue(SettingsKey.Shuffle) == BoolValue.True)
         {
           var item = _dataService.GetList<Audio>(@"select * from Audio where Audio.Id != '" + SqlEscape(currentAudio.Id) + "' order by random() limit 1").FirstOrDefault();
+          if (item == null)
+            item = _dataService.Audios().Where(a => a.Id == currentAudio.Id).FirstOrDefault();
           return item;
         }
         else
@@ -154,6 +158,8 @@ namespace MvxSqlite.Managers
         if (SettingsService.GetValue(SettingsKey.Shuffle) == BoolValue.True)
         {
           var item = _dataService.GetList<Audio>(@"select * from Audio where Audio.Genre = '" + SqlEscape(currentAudio.Genre) + "' and Audio.Id != '" + SqlEscape(currentAudio.Id) + "' order by random() limit 1").FirstOrDefault();
+          if (item == null)
+            item = _dataService.Audios().Where(a => a.Id == currentAudio.Id).FirstOrDefault();
           return item;
         }
 
@@ -239,6 +245,8 @@ namespace MvxSqlite.Managers
         if (SettingsService.GetValue(SettingsKey.Shuffle) == BoolValue.True)
         {
           var item = _dataService.GetList<Audio>(@"select * from Audio where Audio.PlayCount > 0 and Audio.Id != '" + SqlEscape(currentAudio.Id) + "' order by random() limit 1").FirstOrDefault();
+          if (item == null)
+            item = _dataService.Audios().Where(a => a.Id == currentAudio.Id).FirstOrDefault();
           return item;
         }
         else

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using MvxSqlite.Models;
 using SQLite;
 using System.Linq;
+using System.Linq.Expressions;
 using MvvmCross.Plugins.Sqlite;
 
 namespace MvxSqlite.Services
@@ -43,8 +44,7 @@ namespace MvxSqlite.Services
                 _connection.CreateTable<Share>();
                 _connection.CreateTable<PlayHistory>();
                 _connection.CreateTable<DBVersion>();
-                // Comment is not created here although it has insert, update, delete and query
-                // methods, so those calls need the table to exist already.
+                _connection.CreateTable<Comment>();
                 _connection.CreateTable<SFolder>();
 
             }
@@ -82,6 +82,7 @@ namespace MvxSqlite.Services
                 // Purchase is not in this list, so purchases survive a reset while everything else
                 // is emptied.
                 _connection.DeleteAll<DBVersion>();
+                _connection.DeleteAll<Comment>();
                 _connection.DeleteAll<SFolder>();
                 // Permission is cleared a second time here; it was already emptied at the start of
                 // the permission group above.
@@ -102,10 +103,11 @@ namespace MvxSqlite.Services
         //アイテムの獲得
         public TableQuery<T> GetItem<T>(object item) where T : new()
         {
-            // The predicate compares the whole row object with item, so it works only if
-            // SQLite-net can translate Equals for T into SQL; the attached note says the
-            // comparison is by id.
-            return _connection.Table<T>().Where(i => i.Equals(item));//同じところ.idにしているので+Objectでも同じです。
+            // SQLite-net cannot translate a comparison of the whole row, so the rows are compared by
+            // their Id column, as the attached note says.
+            var i = Expression.Parameter(typeof(T), "i");
+            var id = typeof(T).GetProperty("Id");
+            return _connection.Table<T>().Where(Expression.Lambda<Func<T, bool>>(Expression.Equal(Expression.Property(i, id), Expression.Constant(id.GetValue(item), id.PropertyType)), i));//同じところ.idにしているので+Objectでも同じです。
         }
 
         //リストの獲得
@@ -237,10 +239,7 @@ namespace MvxSqlite.Services
             _connection.Insert(smartPlayListArtist);
         }
 
-        /// <summary>
-        /// Takes an Audio, not a SmartPlayListAudio, so the row lands in the Audio table.
-        /// </summary>
-        public void InsertSmartPlayListAudio(Audio smartPlayListAudio)
+        public void InsertSmartPlayListAudio(SmartPlayListAudio smartPlayListAudio)
         {
             _connection.Insert(smartPlayListAudio);
         }
@@ -340,10 +339,7 @@ namespace MvxSqlite.Services
             _connection.Update(smartPlayListArtist);
         }
 
-        /// <summary>
-        /// Takes an Audio, so it updates the Audio table rather than SmartPlayListAudio.
-        /// </summary>
-        public void UpdateSmartPlayListAudio(Audio smartPlayListAudio)
+        public void UpdateSmartPlayListAudio(SmartPlayListAudio smartPlayListAudio)
         {
             _connection.Update(smartPlayListAudio);
         }
@@ -356,7 +352,7 @@ namespace MvxSqlite.Services
         public void UpdateSFolder(SFolder sFolder)
         {
             //When updating sqlite is locked.
-            using (_connection)
+            lock (thisLock)
             {
                 _connection.Update(sFolder);
             }
@@ -366,7 +362,7 @@ namespace MvxSqlite.Services
         public void UpdatePermission(Permission permission)
         {
             //When updating sqlite is locked.
-            using (_connection)
+            lock (thisLock)
             {
                 _connection.Update(permission);
             }

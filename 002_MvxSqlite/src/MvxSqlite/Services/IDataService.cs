@@ -40,6 +40,8 @@ namespace MvxSqlite.Services
 
         void InsertPermission(Permission permission);
 
+        void UpdateAlbum(Album album);
+
         void UpdateAudio(Audio audio);
 
         void UpdatePlayList(PlayList playList);

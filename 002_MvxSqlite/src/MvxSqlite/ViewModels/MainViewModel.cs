@@ -1052,9 +1052,12 @@ namespace MvxSqlite.ViewModels
             {
                 return _AddIntoPlayListCommand ?? (_AddIntoPlayListCommand = new MvxCommand<PlayList>((item) =>
                 {
-                    // The track added is always SelectedAudio. A track put in SelectedForPlaylist
-                    // by the favourite options menu is replaced first.
-                    SelectedForPlaylist = SelectedAudio;
+                    // From the full player the playing track is added; otherwise the track that the
+                    // favourite options menu put in SelectedForPlaylist.
+                    if (MediaPlayerVisibility)
+                    {
+                        SelectedForPlaylist = SelectedAudio;
+                    }
                     AddIntoPlayList(item);
                 }));
             }
@@ -1244,8 +1247,8 @@ namespace MvxSqlite.ViewModels
         /// </summary>
         public async void AddNewPermissionForAlbum()
         {
-            // Proceeds only when NewPlaylistName is not "". NewShareContact is passed on as it is.
-            if (NewPlaylistName != "")
+            // Proceeds only when NewShareContact is not "".
+            if (NewShareContact != "")
             {
                 var audio = SelectedAudio;
                 try
@@ -1289,7 +1292,7 @@ namespace MvxSqlite.ViewModels
         /// </summary>
         public async void AddNewPermissionForAudio()
         {
-            if (NewPlaylistName != "")
+            if (NewShareContact != "")
             {
                 var audio = SelectedAudio;
                 try
@@ -1471,12 +1474,12 @@ namespace MvxSqlite.ViewModels
                     else
                     {
                         ShowMessage(this, item.AlbumName + item.AudioName + " Failed");
+                        item.IsChecked = false;
                     }
                 }
                 InvokeOnMainThread(() =>
                 {
-                    // All checked rows are dropped from the list afterwards, including those whose
-                    // delete returned false.
+                    // The rows still checked, those whose delete succeeded, are dropped from the list.
                     RecipientsField = new ObservableCollection<PermissionData>(Recipients.Where(r => !r.IsChecked).ToList());
                     NotifyPropertyChanged("Recipients");
                 });
@@ -1542,8 +1545,8 @@ namespace MvxSqlite.ViewModels
             SelectedAudio = audio;
             PlayPauseSelected = true;
 
-            // OldPosition keeps its value here. After a new track starts at 0, the next save comes
-            // only once Position exceeds that old mark by 3000.
+            // The saved mark starts again at 0 with the new track.
+            OldPosition = 0;
             Position = 0;
             try
             {
@@ -1838,6 +1841,7 @@ namespace MvxSqlite.ViewModels
             }
             catch (Exception ex)
             {
+                SyncOff();
             }
         }
 
@@ -1862,10 +1866,12 @@ namespace MvxSqlite.ViewModels
                         using (IDataService dataService = _dataService)
                         {
                             // With DtdProcessing.Ignore, a DOCTYPE in the file is skipped instead
-                            // of raising an exception.
-                            XDocument playlistXml = XDocument.Load(XmlReader.Create(s, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }));
+                            // of raising an exception. A file that is not well-formed XML is
+                            // handled like one without a title.
+                            XDocument playlistXml = null;
                             try
                             {
+                                playlistXml = XDocument.Load(XmlReader.Create(s, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }));
                                 Name = playlistXml.Element("smil").Element("head").Element("title").Value;
                             }
                             catch
@@ -2307,10 +2313,10 @@ namespace MvxSqlite.ViewModels
                                         if (artist != null)
                                         {
                                             dataService.DeleteArtist(artist);
-                                            // The cached lists are cleared only when the artist
-                                            // still appears in Artists, so their next read reloads
-                                            // from the database.
-                                            if (Artists.Any(a => a.Name == artistName))
+                                            // Once the artist is gone from Artists, the cached
+                                            // lists are cleared, so their next read reloads from
+                                            // the database.
+                                            if (!Artists.Any(a => a.Name == artistName))
                                             {
                                                 AlbumsField = null;
                                                 GenresField = null;
@@ -2409,6 +2415,7 @@ namespace MvxSqlite.ViewModels
                                     b.ParId = info.Parent.Id;
                                     b.UserLiveId = userInfoId;
                                     b.ShareId = shareId;
+                                    dataService.UpdateAlbum(b);
 
                                     isPreviousAlbum = info.Audio.Album;
                                 }
@@ -2470,7 +2477,7 @@ namespace MvxSqlite.ViewModels
                             }
                             else
                             {
-                                var existingTrack = dataService.Audios().Where(u => u.Id == info.Id && (u.ShareId == "" || u.ShareId == null)).First();
+                                var existingTrack = dataService.Audios().Where(u => u.Id == info.Id && (u.ShareId == shareId || u.ShareId == "" || u.ShareId == null)).First();
                                 existingTrack.Id = info.Id;
                                 existingTrack.Artist = info.Audio.Artist;
                                 existingTrack.AlbumName = info.Audio.Album;
@@ -2557,7 +2564,7 @@ namespace MvxSqlite.ViewModels
 
         public void GetRecipientsAsync()
         {
-            ObservableCollection<PermissionData> response = (ObservableCollection<PermissionData>)Task.Run(() => DataManager.GetRecipients()).AsyncState;
+            ObservableCollection<PermissionData> response = (ObservableCollection<PermissionData>)Task.Run(() => DataManager.GetRecipients()).Result;
             InvokeOnMainThread(() =>
             {
                 Recipients = response;
@@ -2566,7 +2573,7 @@ namespace MvxSqlite.ViewModels
 
         public void GetTracksAsync()
         {
-            ObservableCollection<AudioData> response = (ObservableCollection<AudioData>)Task.Run(() => DataManager.GetTracks()).AsyncState;
+            ObservableCollection<AudioData> response = (ObservableCollection<AudioData>)Task.Run(() => DataManager.GetTracks()).Result;
             InvokeOnMainThread(() =>
             {
                 Tracks = response;
@@ -2575,7 +2582,7 @@ namespace MvxSqlite.ViewModels
 
         public void GetAlbumsAsync()
         {
-            ObservableCollection<AlbumData> response = (ObservableCollection<AlbumData>)Task.Run(() => DataManager.GetAlbums(UserInfoId)).AsyncState;
+            ObservableCollection<AlbumData> response = (ObservableCollection<AlbumData>)Task.Run(() => DataManager.GetAlbums(UserInfoId)).Result;
             InvokeOnMainThread(() =>
             {
                 Albums = response;
