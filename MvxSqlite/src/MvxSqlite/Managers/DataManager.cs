@@ -59,8 +59,6 @@ namespace MvxSqlite.Managers
                         // the folder are removed even when no tracks matched.
                         if (albums.Count() > 0)
                         {
-                            var pname = albums.First().ArtistName;
-
                             db.DeleteAlbum(albums);
                         }
 

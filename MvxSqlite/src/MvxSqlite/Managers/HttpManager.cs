@@ -81,8 +81,7 @@ namespace MvxSqlite.Managers
         {
             // Awaits the non-public GetAudio and passes its result through unchanged, including
             // null.
-            FileInfoOD image = await GetAudio(audioId);
-            return image;
+            return await GetAudio(audioId);
         }
 
         #endregion Public Methods

@@ -63,12 +63,9 @@ namespace MvxSqlite.Managers
                         PlayHistorytManager.currentHistoryId = current.Id;
 
                         audioData.ImageBytes = DataManager.GetAlbumArtBytes(audioData.ParId);
-                        var data = audioData;
                         // Awaited inside the using block, so the service is disposed only after
                         // the fetch ends.
-                        var info = await HttpManager.GetAudio(audioData.Id);
-
-                        data.FileInfo = info;
+                        audioData.FileInfo = await HttpManager.GetAudio(audioData.Id);
                     }
                     else
                     {

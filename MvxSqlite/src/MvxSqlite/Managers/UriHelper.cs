@@ -24,7 +24,7 @@ namespace MvxSqlite.Managers
         /// <returns>The URI of the service.</returns>
         public static Uri BuildApiUri(string path, MusicPlayerTypes.ImageType type)
         {
-            return BuildApiUri((string)SettingsService.GetValue("apiserviceuri") ?? HttpManager.OnedriveApiServiceUri, path, type);
+            return BuildApiUri(SettingsService.GetValue("apiserviceuri") ?? HttpManager.OnedriveApiServiceUri, path, type);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace MvxSqlite.Managers
         /// <returns>The URI of the service.</returns>
         public static Uri BuildApiUri(string path, MusicPlayerTypes.Type type)
         {
-            return BuildApiUri((string)SettingsService.GetValue("apiserviceuri") ?? HttpManager.OnedriveApiServiceUri, path, type);
+            return BuildApiUri(SettingsService.GetValue("apiserviceuri") ?? HttpManager.OnedriveApiServiceUri, path, type);
         }
 
         /// <summary>

@@ -48,8 +48,7 @@ namespace MvxSqlite.Models
         {
             get
             {
-                var valueOrDefault = RatingField ?? 0;
-                return valueOrDefault;
+                return RatingField ?? 0;
             }
             set
             {

@@ -1822,9 +1822,8 @@ namespace MvxSqlite.ViewModels
                 {
                     await GetAlbumDataComplete("", viewDeltaResponse.Value);
                 }
-                // The token is saved on every page, empty or not. The cast requires Token to hold
-                // a string or null.
-                SettingsService.SetValue("deltatoken", (string)viewDeltaResponse.Token);
+                // The token is saved on every page, empty or not.
+                SettingsService.SetValue("deltatoken", viewDeltaResponse.Token);
 
                 if (viewDeltaResponse.DeltaLink != null || viewDeltaResponse.Value.Count > 0)
                 {
@@ -2564,7 +2563,7 @@ namespace MvxSqlite.ViewModels
 
         public void GetRecipientsAsync()
         {
-            ObservableCollection<PermissionData> response = (ObservableCollection<PermissionData>)Task.Run(() => DataManager.GetRecipients()).Result;
+            ObservableCollection<PermissionData> response = Task.Run(() => DataManager.GetRecipients()).Result;
             InvokeOnMainThread(() =>
             {
                 Recipients = response;
@@ -2573,7 +2572,7 @@ namespace MvxSqlite.ViewModels
 
         public void GetTracksAsync()
         {
-            ObservableCollection<AudioData> response = (ObservableCollection<AudioData>)Task.Run(() => DataManager.GetTracks()).Result;
+            ObservableCollection<AudioData> response = Task.Run(() => DataManager.GetTracks()).Result;
             InvokeOnMainThread(() =>
             {
                 Tracks = response;
@@ -2582,7 +2581,7 @@ namespace MvxSqlite.ViewModels
 
         public void GetAlbumsAsync()
         {
-            ObservableCollection<AlbumData> response = (ObservableCollection<AlbumData>)Task.Run(() => DataManager.GetAlbums(UserInfoId)).Result;
+            ObservableCollection<AlbumData> response = Task.Run(() => DataManager.GetAlbums(UserInfoId)).Result;
             InvokeOnMainThread(() =>
             {
                 Albums = response;
